@@ -18,8 +18,29 @@ namespace test.newLOL
             {
                 return 0;
             }
-            // The result is zero whether or not the id is found.
-            return 0;
+            // Divisions are taken in list order, from tier ksdw division ksxd up to, but not
+            // including, tier jsdw division jsxd; each adds its tier's amount times its count.
+            decimal je = 0;
+            bool counting = false;
+            foreach (dwclass dw in qfdata.dwdata)
+            {
+                foreach (xdclass xd in dw.xddata)
+                {
+                    if (dw.id == jsdw && xd.id == jsxd)
+                    {
+                        return je * zk;
+                    }
+                    if (dw.id == ksdw && xd.id == ksxd)
+                    {
+                        counting = true;
+                    }
+                    if (counting)
+                    {
+                        je += dw.dwje * xd.nhsl;
+                    }
+                }
+            }
+            return je * zk;
         }
 
 

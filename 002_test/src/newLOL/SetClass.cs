@@ -350,15 +350,15 @@ namespace test.newLOL
                     #endregion
                     },
                     new qfclass(){
-                        id=1,
+                        id=2,
                         qfmc="1区",
                         #region 英雄联盟的段位数据
                         dwdata=new List<dwclass>(){
                             #region 段位1
                             new dwclass(){
-                                // This second region entry has the same id, qfmc and tier data as
-                                // the first. Any later change to the defaults has to be made in
-                                // all three entries to keep them equal.
+                                // This second region entry has its own id, 2, and the same qfmc and
+                                // tier data as the first. Any later change to the defaults has to be
+                                // made in all three entries to keep them equal.
                                 id=1,
                                 dwje=0M,
                                 mc="英勇黄铜",
@@ -604,13 +604,13 @@ namespace test.newLOL
                     #endregion
                     },
                     new qfclass(){
-                        id=1,
+                        id=3,
                         qfmc="1区",
                         #region 英雄联盟的段位数据
                         dwdata=new List<dwclass>(){
                             #region 段位1
                             new dwclass(){
-                                // This third region entry also has the same id, qfmc and tier data
+                                // This third region entry has id 3 and the same qfmc and tier data
                                 // as the other two.
                                 id=1,
                                 dwje=0M,
