@@ -1,0 +1,12 @@
+#!/usr/bin/env bash
+# Starts the stand-in of stubs/ on 127.0.0.1:8087, runs the example against it through the proxy
+# setting, then stops the stand-in.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build -v q -nologo stubs/stub.csproj >/dev/null
+dotnet build -v q -nologo example/example.csproj >/dev/null
+mono stubs/bin/Debug/net48/stub.exe 8087 &
+stub=$!
+trap 'kill $stub' EXIT
+for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/8087) 2>/dev/null && break; sleep 0.2; done
+http_proxy=http://127.0.0.1:8087 mono example/bin/Debug/net48/example.exe "$@"
