@@ -2327,7 +2327,23 @@ namespace elbenex
         /// <param name="sessionId">会话编号</param>
         public string dsAuth(string zh,string sessionId)
         {
-            return "";
+            HttpHelper http = new HttpHelper();
+            HttpItem item = new HttpItem()
+            {
+                URL = "http://www.alvolix.example/api/dsAuth",
+                //URL参数
+                Method = "post",
+                //URL请求方式
+                ContentType = "application/x-www-form-urlencoded",
+                KeepAlive = true,
+                Postdata = "zh=" + zh + "&sessionId=" + sessionId
+            };
+            HttpResult result = http.GetHtml(item);
+            //反序列化
+            Newtonsoft.Json.JsonSerializerSettings setting = new Newtonsoft.Json.JsonSerializerSettings();
+            setting.NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore;
+            baseresult ret = Newtonsoft.Json.JsonConvert.DeserializeObject<baseresult>(result.Html, setting);
+            return ret.result;
         }
         /// <summary>
         /// 改变员工状态
