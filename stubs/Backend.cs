@@ -222,11 +222,11 @@ namespace stub
         }
 
         // A call on one order: "not found" code when no order has the id, else what act returns.
-        void OnOrder(string path, string notFound, Func<Request, JObject, object> act)
+        void OnOrder(string path, string notFound, Func<Request, JObject, object> act, string field = "oid")
         {
             routes[path] = r =>
             {
-                JObject order = Order(r);
+                JObject order = Order(r, field);
                 return order == null ? Result(notFound) : act(r, order);
             };
         }
