@@ -58,6 +58,7 @@ namespace stub
                 try
                 {
                     Request request = Read(stream);
+                    if (request == null) return;
                     string type, reply;
                     lock (backend)
                     {
@@ -103,7 +104,9 @@ namespace stub
         static Request Read(NetworkStream stream)
         {
             // request line: METHOD target HTTP/1.1, the target absolute when it came through the proxy
-            string target = ReadLine(stream).Split(' ')[1];
+            string[] requestLine = ReadLine(stream).Split(' ');
+            if (requestLine.Length < 2) return null;
+            string target = requestLine[1];
             Request request = new Request();
             Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             for (string line = ReadLine(stream); line != ""; line = ReadLine(stream))
