@@ -7,7 +7,8 @@ namespace example
 {
     /// <summary>
     /// Uses the library as a caller would: signs in, lists the games, publishes an order with a
-    /// picture and reads it back. Run it with run.sh, which starts the stand-in of stubs/.
+    /// picture and reads it back, then saves one area's prices to the price service
+    /// and reads them back (saving shows a message box). Run it with run.sh, which starts the stand-in of stubs/.
     /// </summary>
     public static class Program
     {
@@ -35,6 +36,21 @@ namespace example
             orderListList mine = api.orderList(new System.Collections.Generic.Dictionary<string, string>(), login.sessionId).list.First();
             orderDetailRet detail = api.orderDetail(mine.id, login.sessionId);
             Console.WriteLine("order " + detail.id + " (" + detail.order_id + "): " + detail.title + ", price " + detail.price + ", " + mine.areaserver + ", " + mine.dlsj + ", picture " + detail.init_pic + ", status " + api.orderStatus(login.sessionId)[detail.order_status]);
+
+            test.wzry.oneCaledata area = new test.wzry.oneCaledata()
+            {
+                qf = new System.Collections.Generic.List<test.PublicClac.qfmcClass>() { new test.PublicClac.qfmcClass() { qfmc = "艾欧尼亚", dwmclist = new System.Collections.Generic.List<test.LOL.dwmcje>() { new test.LOL.dwmcje() { dwxh = 1, dwmc = "英勇黄铜", dwje = 10M, dwdlsj = 2 }, new test.LOL.dwmcje() { dwxh = 2, dwmc = "不屈白银", dwje = 15M, dwdlsj = 3 } } } },
+                zk = new System.Collections.Generic.List<decimal>() { 0.9M },
+                questanswer = new System.Collections.Generic.List<test.PublicClac.questandlist>() { new test.PublicClac.questandlist() { question = "多久完成?", answer = "三天内" } }
+            };
+            test.newLOL.SetClass prices = new test.newLOL.SetClass();
+            Console.WriteLine("save prices: " + prices.netsave(mob, "英雄联盟", new test.newLOL.dlPriceClass() { area1 = area }));
+            test.wzry.oneCaledata saved = prices.netread(mob, "英雄联盟").area1;
+            foreach (test.LOL.dwmcje dw in saved.qf.SelectMany(q => q.dwmclist))
+            {
+                Console.WriteLine("price " + saved.qf[0].qfmc + " " + dw.dwmc + ": " + dw.dwje + " x " + saved.zk[0]);
+            }
+            Console.WriteLine("Q: " + saved.questanswer[0].question + " A: " + saved.questanswer[0].answer);
         }
     }
 }
