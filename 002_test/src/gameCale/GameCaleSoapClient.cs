@@ -1,4 +1,6 @@
+using System;
 using System.ServiceModel;
+using System.Threading;
 
 namespace test.gameCale
 {
@@ -26,12 +28,29 @@ namespace test.gameCale
 
         public void setdata(string zh, string gamemc, string data)
         {
-            Channel.setdata(zh, gamemc, data);
+            Call(() => { Channel.setdata(zh, gamemc, data); return true; });
         }
 
         public string getdata(string zh, string gamemc)
         {
-            return Channel.getdata(zh, gamemc);
+            return Call(() => Channel.getdata(zh, gamemc));
+        }
+
+        // Under Mono the reply of a call made on a thread that has a message box's (or a form's)
+        // synchronization context is posted to that context, which the waiting thread never pumps:
+        // the call is made without it.
+        private static T Call<T>(Func<T> call)
+        {
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 }
