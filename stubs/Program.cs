@@ -30,6 +30,7 @@ namespace stub
         public NameValueCollection Form = new NameValueCollection();
         public List<UploadedFile> Files = new List<UploadedFile>();
         public User User;
+        public bool KeepAlive;
     }
 
     public static class Program
@@ -57,18 +58,21 @@ namespace stub
             {
                 try
                 {
-                    Request request = Read(stream);
-                    if (request == null) return;
-                    string type, reply;
-                    lock (backend)
+                    // one request after another on the connection, until the client closes it or
+                    // asks to close it
+                    for (Request request = Read(stream); request != null; request = request.KeepAlive ? Read(stream) : null)
                     {
-                        reply = backend.Handle(request, out type);
+                        string type, reply;
+                        lock (backend)
+                        {
+                            reply = backend.Handle(request, out type);
+                        }
+                        string status = reply == null ? "404 Not Found" : "200 OK";
+                        byte[] body = Encoding.UTF8.GetBytes(reply ?? "not found");
+                        byte[] head = Latin1.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: " + type + "; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: " + (request.KeepAlive ? "keep-alive" : "close") + "\r\n\r\n");
+                        stream.Write(head, 0, head.Length);
+                        stream.Write(body, 0, body.Length);
                     }
-                    string status = reply == null ? "404 Not Found" : "200 OK";
-                    byte[] body = Encoding.UTF8.GetBytes(reply ?? "not found");
-                    byte[] head = Latin1.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: " + type + "; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
-                    stream.Write(head, 0, head.Length);
-                    stream.Write(body, 0, body.Length);
                 }
                 catch (Exception ex)
                 {
@@ -105,7 +109,7 @@ namespace stub
         {
             // request line: METHOD target HTTP/1.1, the target absolute when it came through the proxy
             string[] requestLine = ReadLine(stream).Split(' ');
-            if (requestLine.Length < 2) return null;
+            if (requestLine.Length < 3) return null;
             string target = requestLine[1];
             Request request = new Request();
             Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -119,6 +123,8 @@ namespace stub
                 target = new Uri(target).PathAndQuery;
             }
             request.Path = Regex.Replace(target.Split('?')[0], "/{2,}", "/");
+            string connection = (headers.ContainsKey("Connection") ? headers["Connection"] : "") + (headers.ContainsKey("Proxy-Connection") ? headers["Proxy-Connection"] : "");
+            request.KeepAlive = requestLine[2] == "HTTP/1.1" && connection.IndexOf("close", StringComparison.OrdinalIgnoreCase) < 0;
             byte[] body = new byte[0];
             if (headers.ContainsKey("Expect"))
             {
