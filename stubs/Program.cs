@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -70,8 +71,8 @@ namespace stub
                         string status = reply == null ? "404 Not Found" : "200 OK";
                         byte[] body = Encoding.UTF8.GetBytes(reply ?? "not found");
                         byte[] head = Latin1.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: " + type + "; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: " + (request.KeepAlive ? "keep-alive" : "close") + "\r\n\r\n");
-                        stream.Write(head, 0, head.Length);
-                        stream.Write(body, 0, body.Length);
+                        // one write a reply: a second small one would wait for the client's delayed ACK
+                        stream.Write(head.Concat(body).ToArray(), 0, head.Length + body.Length);
                     }
                 }
                 catch (Exception ex)
