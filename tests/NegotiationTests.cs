@@ -76,7 +76,7 @@ namespace tests
             string sid = standIn.SessionId;
             int id = standIn.Publish("评价单");
             api.takeOrder(new takeOrderParameter() { oid = id, mob = "13800000000", qq = "1" }, sid);
-            api.addpic(id, new List<string>() { StandIn.Picture("done.gif") }, sid);
+            api.addpic(id, new List<string>() { StandIn.Picture("done1.gif"), StandIn.Picture("done2.gif") }, sid);
             int before = api.userEval(sid).gzs_eva_times;
             Assert.Equal("参数超出范围", api.addEval(id, 9, "x", sid));
             Assert.Equal("评价成功", api.addEval(id, 5, "很好", sid));
@@ -86,7 +86,7 @@ namespace tests
             Assert.True(eval.gzs_good_times >= 1);
             topicRet topic = api.topic(id, sid);
             Assert.Equal("评价单", topic.order.title);
-            Assert.Equal("done.gif", topic.pics.Single().url);
+            Assert.Equal(new[] { "done1.gif", "done2.gif" }, topic.pics.Select(p => p.url));
             Assert.Null(api.topic(None, sid).order);
         }
     }

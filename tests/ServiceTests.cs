@@ -36,15 +36,16 @@ namespace tests
 
             int id = standIn.Publish("客服单");
             Assert.Equal("succ", api.addOrderTaking(Taking(id, "TB9"), sid));
-            Assert.Contains(api.checkOrderList(1, -1, DateTime.Today, DateTime.Today, "", 0, sid).list, c => c.oid == id && c.take_order_id == "TB9");
+            Assert.Equal("succ", api.addOrderTaking(Taking(id, "TB10"), sid));
+            Assert.Equal(new[] { "TB9", "TB10" }, api.checkOrderList(1, -1, DateTime.Today, DateTime.Today, "", 0, sid).list.Where(c => c.oid == id).Select(c => c.take_order_id));
             getOrderTakeMsg msg = api.getOrderTakeMsg(id.ToString(), sid);
             Assert.Equal("DL" + id, msg.ord.orderId);
-            Assert.Equal("TB9", msg.more.Single().take_order_id);
+            Assert.Equal(new[] { "TB9", "TB10" }, msg.more.Select(m => m.take_order_id));
             checkOrderTakeMsg check = new checkOrderTakeMsg() { oid = id, remark = "", sid = 1, take_from = 1, take_price = new[] { 30M }, rprice = new[] { new checkOrderTakeMsgrprice() { rprice = 5M, rremark = "返现" } } };
             Assert.Equal("succ", api.checkOrderTakeMsg(check, sid));
-            Assert.Equal(1, api.getOrderTakeMsg(id.ToString(), sid).more.Single().is_check);
+            Assert.All(api.getOrderTakeMsg(id.ToString(), sid).more, m => Assert.Equal(1, m.is_check));
             Assert.Equal("succ", api.updateOrderTakeMsgCheck(0, id, sid));
-            Assert.Equal(0, api.getOrderTakeMsg(id.ToString(), sid).more.Single().is_check);
+            Assert.All(api.getOrderTakeMsg(id.ToString(), sid).more, m => Assert.Equal(0, m.is_check));
             Assert.Equal("succ", api.cancelCheck(id.ToString(), sid));
             Assert.Equal("err", api.cancelCheck("999999", sid));
             Assert.Null(api.getOrderTakeMsg("999999", sid).ord);
