@@ -20,13 +20,11 @@ namespace stub
     {
         public string Field;
         public string FileName;
-        public int Length;
     }
 
     public class Request
     {
         public string Path;
-        public string ContentType = "";
         public string Body = "";
         public NameValueCollection Form = new NameValueCollection();
         public List<UploadedFile> Files = new List<UploadedFile>();
@@ -148,14 +146,14 @@ namespace stub
             }
             string contentType;
             headers.TryGetValue("Content-Type", out contentType);
-            request.ContentType = contentType ?? "";
+            contentType = contentType ?? "";
             request.Body = Encoding.UTF8.GetString(body);
-            Match boundary = Regex.Match(request.ContentType, "boundary=(.+)$");
+            Match boundary = Regex.Match(contentType, "boundary=(.+)$");
             if (boundary.Success)
             {
                 ReadMultipart(Latin1.GetString(body), boundary.Groups[1].Value, request);
             }
-            else if (request.ContentType.StartsWith("application/x-www-form-urlencoded"))
+            else if (contentType.StartsWith("application/x-www-form-urlencoded"))
             {
                 request.Form = HttpUtility.ParseQueryString(request.Body, Encoding.UTF8);
             }
@@ -179,7 +177,7 @@ namespace stub
                 {
                     string fileName = file.Groups[1].Value;
                     fileName = fileName.Substring(Math.Max(fileName.LastIndexOf('/'), fileName.LastIndexOf('\\')) + 1);
-                    request.Files.Add(new UploadedFile() { Field = name, FileName = Encoding.UTF8.GetString(Latin1.GetBytes(fileName)), Length = data.Length });
+                    request.Files.Add(new UploadedFile() { Field = name, FileName = Encoding.UTF8.GetString(Latin1.GetBytes(fileName)) });
                 }
                 else
                 {
