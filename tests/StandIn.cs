@@ -29,6 +29,10 @@ namespace tests
             process.BeginOutputReadLine();
             WaitFor(line => line.StartsWith("stand-in listening"));
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:8087");
+            // Under Mono, System.Web's first look-up of its encoder setting (HttpUtility.UrlEncode)
+            // swaps the configuration of an AppDomain with its own config file, as the test host's
+            // is, for one without App.config's price service endpoint: the encoder is set here.
+            System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
             SessionId = new api().login(DemoMob, DemoPwd, false).sessionId;
         }
 
