@@ -38,6 +38,9 @@ namespace tests
             Assert.Equal("原密码不正确", api.editPwd("wrong", "pw2", sid));
             Assert.Equal("修改成功", api.editPwd("pw1", "pw2", sid));
             Assert.Equal("登录成功", api.login(mob, "pw2", false).result);
+            Assert.Equal("修改成功", api.editPwd("pw2", "pw&1", sid));
+            Assert.Equal("密码错误", api.login(mob, "pw&2", false).result);
+            Assert.Equal("登录成功", api.login(mob, "pw&1", false).result);
 
             Assert.Equal("手机号码不正确", api.forgetPwd("13900000999", code));
             Assert.Equal("短信验证码不正确", api.forgetPwd(mob, "bad"));
@@ -51,6 +54,8 @@ namespace tests
             Assert.Equal("支付密码修改/设置/重置成功", api.editPayPwd("p1", "p2", 3, "", sid));
             Assert.Equal("重置密码时，短信验证码不正确", api.editPayPwd("", "p3", 1, "bad", sid));
             Assert.Equal("支付密码修改/设置/重置成功", api.editPayPwd("", "p3", 1, code, sid));
+            Assert.Equal("支付密码修改/设置/重置成功", api.editPayPwd("p3", "p&4", 3, "", sid));
+            Assert.Equal("原密码不正确", api.editPayPwd("p&5", "p6", 3, "", sid));
         }
 
         [Fact]

@@ -22,9 +22,9 @@ namespace elbenex
         {
             string postData;
             if (zzh)
-                postData = "mobphone=" + mobphone + "&pwd=" + pwd + "&type=1";
+                postData = "mobphone=" + System.Web.HttpUtility.UrlEncode(mobphone) + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&type=1";
             else
-                postData = "mobphone=" + mobphone + "&pwd=" + pwd;
+                postData = "mobphone=" + System.Web.HttpUtility.UrlEncode(mobphone) + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd);
             HttpHelper http = new HttpHelper();
             HttpItem item = new HttpItem()
             {
@@ -75,7 +75,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = true,
-                Postdata = "users.mobphone=" + mobphone + "&pwd=" + pwd + "&code=" + code
+                Postdata = "users.mobphone=" + System.Web.HttpUtility.UrlEncode(mobphone) + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&code=" + code
             };
             HttpResult result = http.GetHtml(item);
 
@@ -402,7 +402,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = true,
-                Postdata = "oid=" + par.oid + "&mob=" + par.mob + "&qq=" + par.qq + "&orderPwd=" + par.orderPwd + "&payPwd=" + par.payPwd + "&sessionId=" + sessionId
+                Postdata = "oid=" + par.oid + "&mob=" + par.mob + "&qq=" + par.qq + "&orderPwd=" + System.Web.HttpUtility.UrlEncode(par.orderPwd) + "&payPwd=" + System.Web.HttpUtility.UrlEncode(par.payPwd) + "&sessionId=" + sessionId
             };
             HttpResult result = http.GetHtml(item);
 
@@ -553,7 +553,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = true,
-                Postdata = "wsType=" + p.wsType + "&amount=" + p.amount + "&paypwd=" + p.paypwd + "&bid=" + p.bid + "&smscode=" + p.smscode + "&alipay_acc=" + p.alipay_acc + "&alipay_name=" + p.alipay_name + "&sessionId=" + sessionId
+                Postdata = "wsType=" + p.wsType + "&amount=" + p.amount + "&paypwd=" + System.Web.HttpUtility.UrlEncode(p.paypwd) + "&bid=" + p.bid + "&smscode=" + p.smscode + "&alipay_acc=" + p.alipay_acc + "&alipay_name=" + p.alipay_name + "&sessionId=" + sessionId
             };
             HttpResult result = http.GetHtml(item);
 
@@ -743,7 +743,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = true,
-                Postdata = "mob=" + mob + "&code=" + code
+                Postdata = "mob=" + System.Web.HttpUtility.UrlEncode(mob) + "&code=" + code
             };
             HttpResult result = http.GetHtml(item);
             //反序列化
@@ -786,7 +786,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = true,
-                Postdata = "oldPayPwd=" + oldPayPwd + "&payPwd=" + payPwd + "&forget=" + forget + "&code=" + code + "&sessionId=" + sessionId
+                Postdata = "oldPayPwd=" + System.Web.HttpUtility.UrlEncode(oldPayPwd) + "&payPwd=" + System.Web.HttpUtility.UrlEncode(payPwd) + "&forget=" + forget + "&code=" + code + "&sessionId=" + sessionId
             };
             HttpResult result = http.GetHtml(item);
             //反序列化
@@ -830,7 +830,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = true,
-                Postdata = "oldPwd=" + oldPwd + "&pwd=" + pwd + "&sessionId=" + sessionId
+                Postdata = "oldPwd=" + System.Web.HttpUtility.UrlEncode(oldPwd) + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&sessionId=" + sessionId
             };
             HttpResult result = http.GetHtml(item);
             //反序列化
@@ -1695,7 +1695,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = true,
-                Postdata = "oid=" + oid + "&newAcc=" + newAcc + "&newAccPwd=" + newAccPwd + "&sessionId=" + sessionId
+                Postdata = "oid=" + oid + "&newAcc=" + newAcc + "&newAccPwd=" + System.Web.HttpUtility.UrlEncode(newAccPwd) + "&sessionId=" + sessionId
             };
             HttpResult result = http.GetHtml(item);
             //反序列化
@@ -2059,9 +2059,9 @@ namespace elbenex
         {
             string paramter="";
             if (id == null)
-                paramter = "name=" + System.Web.HttpUtility.UrlEncode(name) + "&p2=" + p2 + "&pwd=" + pwd + "&sessionId=" + sessionId;
+                paramter = "name=" + System.Web.HttpUtility.UrlEncode(name) + "&p2=" + p2 + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&sessionId=" + sessionId;
             else
-                paramter = "name=" + System.Web.HttpUtility.UrlEncode(name) + "&p2=" + p2 + "&pwd=" + pwd + "&sessionId=" + sessionId + "&id=" + id;
+                paramter = "name=" + System.Web.HttpUtility.UrlEncode(name) + "&p2=" + p2 + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&sessionId=" + sessionId + "&id=" + id;
             HttpHelper http = new HttpHelper();
             HttpItem item = new HttpItem()
             {
@@ -2174,11 +2174,11 @@ namespace elbenex
             string postdata;
             if (id == null)
             {
-                postdata = "sessionId=" + sessionId + "&name=" + name + "&pwd=" + pwd + "&ppwd=" + ppwd + "&tname=" + tname + "&card=" + card + "&phone=" + phone + "&pid=" + pid + "&upwd=" + upwd;
+                postdata = "sessionId=" + sessionId + "&name=" + name + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&ppwd=" + System.Web.HttpUtility.UrlEncode(ppwd) + "&tname=" + tname + "&card=" + card + "&phone=" + phone + "&pid=" + pid + "&upwd=" + System.Web.HttpUtility.UrlEncode(upwd);
             }
             else
             {
-                postdata = "sessionId=" + sessionId + "&name=" + name + "&pwd=" + pwd + "&ppwd=" + ppwd + "&tname=" + tname + "&card=" + card + "&phone=" + phone + "&pid=" + pid + "&upwd=" + upwd + "&id=" + id;
+                postdata = "sessionId=" + sessionId + "&name=" + name + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&ppwd=" + System.Web.HttpUtility.UrlEncode(ppwd) + "&tname=" + tname + "&card=" + card + "&phone=" + phone + "&pid=" + pid + "&upwd=" + System.Web.HttpUtility.UrlEncode(upwd) + "&id=" + id;
             }
             HttpHelper http = new HttpHelper();
             HttpItem item = new HttpItem()
@@ -2311,7 +2311,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = true,
-                Postdata = "deposit="+deposit+"&paypwd="+paypwd+"&sessionId="+sessionId
+                Postdata = "deposit="+deposit+"&paypwd="+System.Web.HttpUtility.UrlEncode(paypwd)+"&sessionId="+sessionId
             };
             HttpResult result = http.GetHtml(item);
             //反序列化
@@ -2528,7 +2528,7 @@ namespace elbenex
         /// <param name="sessionId">会话编号</param>
         public string updatePubConfig(updatePubConfig config,string sessionId)
         {
-            string postdata = "pubConfig.alipay_fee=" + config.alipay_fee + "&pubConfig.jd_alipay=" + config.jd_alipay + "&pubConfig.jd_jingdong=" + config.jd_jingdong + "&pubConfig.jd_qq=" + config.jd_qq + "&pubConfig.jd_taobao=" + config.jd_taobao + "&pubConfig.jd_tmall=" + config.jd_tmall + "&pubConfig.jd_weixin=" + config.jd_weixin + "&pubConfig.jingdong_fee=" + config.jingdong_fee + "&pwd=" + config.pwd + "&pubConfig.qq_fee=" + config.qq_fee + "&pubConfig.taobao_fee=" + config.taobao_fee + "&pubConfig.tmall_fee=" + config.tmall_fee + "&pubConfig.weixin_fee=" + config.weixin_fee;
+            string postdata = "pubConfig.alipay_fee=" + config.alipay_fee + "&pubConfig.jd_alipay=" + config.jd_alipay + "&pubConfig.jd_jingdong=" + config.jd_jingdong + "&pubConfig.jd_qq=" + config.jd_qq + "&pubConfig.jd_taobao=" + config.jd_taobao + "&pubConfig.jd_tmall=" + config.jd_tmall + "&pubConfig.jd_weixin=" + config.jd_weixin + "&pubConfig.jingdong_fee=" + config.jingdong_fee + "&pwd=" + System.Web.HttpUtility.UrlEncode(config.pwd) + "&pubConfig.qq_fee=" + config.qq_fee + "&pubConfig.taobao_fee=" + config.taobao_fee + "&pubConfig.tmall_fee=" + config.tmall_fee + "&pubConfig.weixin_fee=" + config.weixin_fee;
             HttpHelper http = new HttpHelper();
             HttpItem item = new HttpItem()
             {
@@ -2842,7 +2842,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = false,
-                Postdata = "sessionId=" + sessionId + "&ppwd=" + ppwd + "&tid=" + tid
+                Postdata = "sessionId=" + sessionId + "&ppwd=" + System.Web.HttpUtility.UrlEncode(ppwd) + "&tid=" + tid
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();

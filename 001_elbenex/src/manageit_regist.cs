@@ -24,7 +24,7 @@ namespace elbenex
             item.Method = "post";
             item.ContentType = "application/x-www-form-urlencoded";
             item.KeepAlive = true;
-            item.Postdata = "mob=" + mob;
+            item.Postdata = "mob=" + HttpUtility.UrlEncode(mob);
             HttpResult datareturn = hh.GetHtml(item);
             JavaScriptSerializer JSONobj = new JavaScriptSerializer();
             baseresult getresult = new baseresult();
