@@ -599,7 +599,7 @@ namespace elbenex
             {
                 if (item.Key == "content")
                 {
-                    postData += "&" + item.Key + "=" + item.Value;
+                    postData += "&" + item.Key + "=" + System.Web.HttpUtility.UrlEncode(item.Value);
                 }
                 else
                 {
@@ -995,7 +995,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = true,
-                Postdata = "oid=" + oid + "&mess=" + mess + "&sessionId=" + sessionId
+                Postdata = "oid=" + oid + "&mess=" + System.Web.HttpUtility.UrlEncode(mess) + "&sessionId=" + sessionId
             };
             HttpResult result = http.GetHtml(item);
             return result.Html;
@@ -1174,7 +1174,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = true,
-                Postdata = "evaluation.oid=" + oid + "&evaluation.score=" + score + "&evaluation.content=" + content + "&sessionId=" + sessionId
+                Postdata = "evaluation.oid=" + oid + "&evaluation.score=" + score + "&evaluation.content=" + System.Web.HttpUtility.UrlEncode(content) + "&sessionId=" + sessionId
             };
             HttpResult result = http.GetHtml(item);
             //反序列化
@@ -1724,7 +1724,7 @@ namespace elbenex
             string outStr = "";
             Regex reg = new Regex(@"(?i)\\u([0-9a-f]{4})");
             outStr = reg.Replace(str, m1 => ((char)Convert.ToInt32(m1.Groups[1].Value, 16)).ToString());
-            outStr = outStr.Replace("\\/", "//"); ;
+            outStr = outStr.Replace("\\/", "/"); ;
             outStr = outStr.Replace("////", "//");
             return outStr;
         }
