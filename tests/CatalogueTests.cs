@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using elbenex;
 using Xunit;
 
@@ -28,6 +30,22 @@ namespace tests
             Assert.Equal(new[] { "单双排", "灵活组排" }, m.getgetClass2(31).Select(c => c.class_name));
             Assert.Equal(new[] { "段位代练", "胜场代练" }, new api().getPlays(1).Select(p => p.play_name));
             Assert.Equal("未接手", new api().orderStatus(standIn.SessionId)[1]);
+        }
+
+        [Fact]
+        public void CallsAtOnceFillTheSharedListsOnce()
+        {
+            manageit.gamelist.Clear();
+            manageit.arealist.Clear();
+            Barrier start = new Barrier(4);
+            Task.WaitAll(Enumerable.Range(0, 4).Select(i => Task.Factory.StartNew(() =>
+            {
+                start.SignalAndWait();
+                new manageit().getGames();
+                new manageit().getAreas(1);
+            }, TaskCreationOptions.LongRunning)).ToArray());
+            Assert.Equal(new[] { 1, 2 }, manageit.gamelist.Select(g => g.id));
+            Assert.Equal(new[] { 11, 12 }, manageit.arealist.Select(a => a.id));
         }
 
         [Fact]

@@ -17,30 +17,37 @@ namespace elbenex
         /// </summary>
         /// <returns>游戏列表</returns>
         public static List<getGamesRet> gamelist = new List<getGamesRet>();
+        /// <summary>
+        /// 缓存列表由各实例共用，查找、下载与加入在此锁内进行
+        /// </summary>
+        private static readonly object listlock = new object();
         public getGamesRet[] getGames()
         {
-            if (gamelist != null && gamelist.Count>0)
+            lock (listlock)
             {
+                if (gamelist != null && gamelist.Count>0)
+                {
+                    return gamelist.ToArray();
+                }
+                HttpHelper hh = new HttpHelper();
+                HttpItem item = new HttpItem();
+                item.URL = "http://www.alvolix.com/manageit/game/getGames";
+                item.Method = "post";
+                item.ContentType = "application/x-www-form-urlencoded";
+                item.Postdata = "game_status=0";
+                item.KeepAlive = true;
+                HttpResult datareturn = hh.GetHtml(item);
+                JavaScriptSerializer JSONobj = new JavaScriptSerializer();
+                getGamesRet[] gamedata = JSONobj.Deserialize<getGamesRet[]>(datareturn.Html);
+                foreach (getGamesRet g in gamedata)
+                {
+                    if (g.game_status == 0)
+                    {
+                        gamelist.Add(g);
+                    }
+                }
                 return gamelist.ToArray();
             }
-            HttpHelper hh = new HttpHelper();
-            HttpItem item = new HttpItem();
-            item.URL = "http://www.alvolix.com/manageit/game/getGames";
-            item.Method = "post";
-            item.ContentType = "application/x-www-form-urlencoded";
-            item.Postdata = "game_status=0";
-            item.KeepAlive = true;
-            HttpResult datareturn = hh.GetHtml(item);
-            JavaScriptSerializer JSONobj = new JavaScriptSerializer();
-            getGamesRet[] gamedata = JSONobj.Deserialize<getGamesRet[]>(datareturn.Html);
-            foreach (getGamesRet g in gamedata)
-            {
-                if (g.game_status == 0)
-                {
-                    gamelist.Add(g);
-                }
-            }
-            return gamelist.ToArray();
         }
 
         /// <summary>
@@ -53,25 +60,28 @@ namespace elbenex
 
         public getAreasRet[] getAreas(int gid)
         {
-            if (arealist != null && arealist.Where(m => m.game_id == gid).Count() > 0)
+            lock (listlock)
             {
-                return arealist.Where(m => m.game_id == gid).ToArray();
+                if (arealist != null && arealist.Where(m => m.game_id == gid).Count() > 0)
+                {
+                    return arealist.Where(m => m.game_id == gid).ToArray();
+                }
+                HttpHelper hh = new HttpHelper();
+                HttpItem item = new HttpItem();
+                item.URL = "http://www.alvolix.com/manageit/game/getAreas";
+                item.Method = "post";
+                item.ContentType = "application/x-www-form-urlencoded";
+                item.KeepAlive = true;
+                item.Postdata = "gid=" + gid;
+                HttpResult datareturn = hh.GetHtml(item);
+                JavaScriptSerializer JSONobj = new JavaScriptSerializer();
+                getAreasRet[] gamedata = JSONobj.Deserialize<getAreasRet[]>(datareturn.Html);
+                foreach (getAreasRet g in gamedata)
+                {
+                    arealist.Add(g);
+                }
+                return gamedata;
             }
-            HttpHelper hh = new HttpHelper();
-            HttpItem item = new HttpItem();
-            item.URL = "http://www.alvolix.com/manageit/game/getAreas";
-            item.Method = "post";
-            item.ContentType = "application/x-www-form-urlencoded";
-            item.KeepAlive = true;
-            item.Postdata = "gid=" + gid;
-            HttpResult datareturn = hh.GetHtml(item);
-            JavaScriptSerializer JSONobj = new JavaScriptSerializer();
-            getAreasRet[] gamedata = JSONobj.Deserialize<getAreasRet[]>(datareturn.Html);
-            foreach (getAreasRet g in gamedata)
-            {
-                arealist.Add(g);
-            }
-            return gamedata;
         }
 
         /// <summary>
@@ -83,26 +93,29 @@ namespace elbenex
 
         public getServerRet[] getServer(int aid)
         {
-            if (serverlist != null && serverlist.Where(m => m.area_id == aid).Count() > 0)
+            lock (listlock)
             {
-                return serverlist.Where(m => m.area_id == aid).ToArray();
-            }
+                if (serverlist != null && serverlist.Where(m => m.area_id == aid).Count() > 0)
+                {
+                    return serverlist.Where(m => m.area_id == aid).ToArray();
+                }
 
-            HttpHelper hh = new HttpHelper();
-            HttpItem item = new HttpItem();
-            item.URL = "http://www.alvolix.com/manageit/game/getServer";
-            item.Method = "post";
-            item.ContentType = "application/x-www-form-urlencoded";
-            item.KeepAlive = true;
-            item.Postdata = "aid=" + aid;
-            HttpResult datareturn = hh.GetHtml(item);
-            JavaScriptSerializer JSONobj = new JavaScriptSerializer();
-            getServerRet[] gamedata = JSONobj.Deserialize<getServerRet[]>(datareturn.Html);
-            foreach (getServerRet g in gamedata)
-            {
-                serverlist.Add(g);
+                HttpHelper hh = new HttpHelper();
+                HttpItem item = new HttpItem();
+                item.URL = "http://www.alvolix.com/manageit/game/getServer";
+                item.Method = "post";
+                item.ContentType = "application/x-www-form-urlencoded";
+                item.KeepAlive = true;
+                item.Postdata = "aid=" + aid;
+                HttpResult datareturn = hh.GetHtml(item);
+                JavaScriptSerializer JSONobj = new JavaScriptSerializer();
+                getServerRet[] gamedata = JSONobj.Deserialize<getServerRet[]>(datareturn.Html);
+                foreach (getServerRet g in gamedata)
+                {
+                    serverlist.Add(g);
+                }
+                return gamedata;
             }
-            return gamedata;
         }
 
         /// <summary>
@@ -114,33 +127,36 @@ namespace elbenex
 
         public getClass1Ret[] getgetClass1(int gid)
         {
-            if (getClass1 != null && getClass1.Where(m => m.game_id == gid).Count() > 0)
+            lock (listlock)
             {
-                return getClass1.Where(m => m.game_id == gid && m.id > 0).ToArray();
-            }
+                if (getClass1 != null && getClass1.Where(m => m.game_id == gid).Count() > 0)
+                {
+                    return getClass1.Where(m => m.game_id == gid && m.id > 0).ToArray();
+                }
 
-            HttpHelper hh = new HttpHelper();
-            HttpItem item = new HttpItem();
-            item.URL = "http://www.alvolix.com/manageit/game/getClass1";
-            item.Method = "post";
-            item.ContentType = "application/x-www-form-urlencoded";
-            item.KeepAlive = true;
-            item.Postdata = "gid=" + gid;
-            HttpResult datareturn = hh.GetHtml(item);
-            JavaScriptSerializer JSONobj = new JavaScriptSerializer();
-            getClass1Ret[] gamedata = JSONobj.Deserialize<getClass1Ret[]>(datareturn.Html);
-            if (gamedata.Count() == 0)
-            {
-                getClass1Ret getretc1 = new getClass1Ret();
-                getretc1.id = 0;
-                getretc1.game_id = gid;
-                getClass1.Add(getretc1);
+                HttpHelper hh = new HttpHelper();
+                HttpItem item = new HttpItem();
+                item.URL = "http://www.alvolix.com/manageit/game/getClass1";
+                item.Method = "post";
+                item.ContentType = "application/x-www-form-urlencoded";
+                item.KeepAlive = true;
+                item.Postdata = "gid=" + gid;
+                HttpResult datareturn = hh.GetHtml(item);
+                JavaScriptSerializer JSONobj = new JavaScriptSerializer();
+                getClass1Ret[] gamedata = JSONobj.Deserialize<getClass1Ret[]>(datareturn.Html);
+                if (gamedata.Count() == 0)
+                {
+                    getClass1Ret getretc1 = new getClass1Ret();
+                    getretc1.id = 0;
+                    getretc1.game_id = gid;
+                    getClass1.Add(getretc1);
+                }
+                foreach (getClass1Ret g in gamedata)
+                {
+                    getClass1.Add(g);
+                }
+                return gamedata;
             }
-            foreach (getClass1Ret g in gamedata)
-            {
-                getClass1.Add(g);
-            }
-            return gamedata;
         }
 
         /// <summary>
@@ -151,33 +167,36 @@ namespace elbenex
         public static List<getClass2Ret> getClass2 = new List<getClass2Ret>();
         public getClass2Ret[] getgetClass2(int c1id)
         {
-            if (getClass2 != null && getClass2.Where(m => m.pre_class_id == c1id).Count() > 0)
+            lock (listlock)
             {
-                return getClass2.Where(m => m.pre_class_id == c1id & m.id > 0).ToArray();
-            }
+                if (getClass2 != null && getClass2.Where(m => m.pre_class_id == c1id).Count() > 0)
+                {
+                    return getClass2.Where(m => m.pre_class_id == c1id & m.id > 0).ToArray();
+                }
 
-            HttpHelper hh = new HttpHelper();
-            HttpItem item = new HttpItem();
-            item.URL = "http://www.alvolix.com/manageit/game/getClass2";
-            item.Method = "post";
-            item.ContentType = "application/x-www-form-urlencoded";
-            item.KeepAlive = true;
-            item.Postdata = "c1id=" + c1id;
-            HttpResult datareturn = hh.GetHtml(item);
-            JavaScriptSerializer JSONobj = new JavaScriptSerializer();
-            getClass2Ret[] gamedata = JSONobj.Deserialize<getClass2Ret[]>(datareturn.Html);
-            if (gamedata.Count() == 0)
-            {
-                getClass2Ret getretc2 = new getClass2Ret();
-                getretc2.id = 0;
-                getretc2.pre_class_id = c1id;
-                getClass2.Add(getretc2);
+                HttpHelper hh = new HttpHelper();
+                HttpItem item = new HttpItem();
+                item.URL = "http://www.alvolix.com/manageit/game/getClass2";
+                item.Method = "post";
+                item.ContentType = "application/x-www-form-urlencoded";
+                item.KeepAlive = true;
+                item.Postdata = "c1id=" + c1id;
+                HttpResult datareturn = hh.GetHtml(item);
+                JavaScriptSerializer JSONobj = new JavaScriptSerializer();
+                getClass2Ret[] gamedata = JSONobj.Deserialize<getClass2Ret[]>(datareturn.Html);
+                if (gamedata.Count() == 0)
+                {
+                    getClass2Ret getretc2 = new getClass2Ret();
+                    getretc2.id = 0;
+                    getretc2.pre_class_id = c1id;
+                    getClass2.Add(getretc2);
+                }
+                foreach (getClass2Ret g in gamedata)
+                {
+                    getClass2.Add(g);
+                }
+                return gamedata;
             }
-            foreach (getClass2Ret g in gamedata)
-            {
-                getClass2.Add(g);
-            }
-            return gamedata;
         }
 
         //解码
