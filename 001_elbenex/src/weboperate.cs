@@ -24,18 +24,19 @@ namespace elbenex
         public static WebHeaderCollection resphead;
 
         /// <summary>
-        /// GET without following redirects. It reads the body as UTF-8 when the headers declare it
-        /// and as the system default otherwise. After three failed attempts it returns an empty
-        /// string.
+        /// GET without following redirects. It reads the body as UTF-8 when the headers or the page
+        /// itself declare it, and as the system default otherwise. After three failed attempts it
+        /// returns an empty string.
         /// </summary>
         public string getupdefault(string URI)
         {
 
-            // Up to three attempts. Any exception is swallowed and the request is built again from
-            // scratch.
+            // Up to three attempts. Any exception is swallowed, a response already had is closed so
+            // that its connection is given back, and the request is built again from scratch.
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     HttpWebRequest webReq =
@@ -57,10 +58,14 @@ namespace elbenex
                     // for a 100 response. It also affects other requests to the same host.
                     webReq.ServicePoint.Expect100Continue = false;
                     webReq.ContentType = "application/x-www-form-urlencoded";
-                    HttpWebResponse webResp =
+                    webResp =
                         webReq.GetResponse() as HttpWebResponse;
 
                     System.IO.Stream stream = webResp.GetResponseStream();
+                    // The body is held in memory, so that its own text can choose the decoding.
+                    MemoryStream body = new MemoryStream();
+                    stream.CopyTo(body);
+                    body.Position = 0;
                     Encoding respencoding = System.Text.Encoding.Default;
 
                     // This is a plain substring test on the header text. Only these two spellings
@@ -70,14 +75,14 @@ namespace elbenex
                     {
                         respencoding = System.Text.Encoding.UTF8;
                     }
-                    StreamReader reader = new System.IO.StreamReader(stream, respencoding);
+                    StreamReader reader = new System.IO.StreamReader(body, respencoding);
 
                     if (respencoding != System.Text.Encoding.UTF8)
                     {
-                        if (reader.ToString().Contains("charset=uft-8")
-                            || reader.ToString().Contains("charset=UTF-8"))
+                        if (respencoding.GetString(body.ToArray()).Contains("charset=utf-8")
+                            || respencoding.GetString(body.ToArray()).Contains("charset=UTF-8"))
                         {
-                            reader = new System.IO.StreamReader(stream, System.Text.Encoding.UTF8);
+                            reader = new System.IO.StreamReader(body, System.Text.Encoding.UTF8);
                         }
                     }
 
@@ -90,7 +95,7 @@ namespace elbenex
                 }
                 catch
                 {
-
+                    if (webResp != null) webResp.Close();
                 }
             }
             return string.Empty;
@@ -106,6 +111,7 @@ namespace elbenex
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     HttpWebRequest webReq =
@@ -123,7 +129,7 @@ namespace elbenex
                     webReq.ServicePoint.Expect100Continue = false;
                     webReq.Referer = refstr;
                     webReq.ContentType = "application/x-www-form-urlencoded";
-                    HttpWebResponse webResp =
+                    webResp =
                         webReq.GetResponse() as HttpWebResponse;
 
                     System.IO.Stream stream = webResp.GetResponseStream();
@@ -135,7 +141,7 @@ namespace elbenex
                 }
                 catch
                 {
-
+                    if (webResp != null) webResp.Close();
                 }
             }
             return string.Empty;
@@ -150,6 +156,7 @@ namespace elbenex
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     HttpWebRequest webReq =
@@ -167,10 +174,14 @@ namespace elbenex
                     webReq.ServicePoint.Expect100Continue = false;
                     webReq.Referer = URI;
                     webReq.ContentType = "application/x-www-form-urlencoded";
-                    HttpWebResponse webResp =
+                    webResp =
                         webReq.GetResponse() as HttpWebResponse;
 
                     System.IO.Stream stream = webResp.GetResponseStream();
+                    // The body is held in memory, so that its own text can choose the decoding.
+                    MemoryStream body = new MemoryStream();
+                    stream.CopyTo(body);
+                    body.Position = 0;
                     Encoding respencoding = System.Text.Encoding.Default;
 
                     if (webResp.Headers.ToString().Contains("charset=UTF-8") ||
@@ -178,14 +189,14 @@ namespace elbenex
                     {
                         respencoding = System.Text.Encoding.UTF8;
                     }
-                    StreamReader reader = new System.IO.StreamReader(stream, respencoding);
+                    StreamReader reader = new System.IO.StreamReader(body, respencoding);
 
                     if (respencoding != System.Text.Encoding.UTF8)
                     {
-                        if (reader.ToString().Contains("charset=uft-8")
-                            || reader.ToString().Contains("charset=UTF-8"))
+                        if (respencoding.GetString(body.ToArray()).Contains("charset=utf-8")
+                            || respencoding.GetString(body.ToArray()).Contains("charset=UTF-8"))
                         {
-                            reader = new System.IO.StreamReader(stream, System.Text.Encoding.UTF8);
+                            reader = new System.IO.StreamReader(body, System.Text.Encoding.UTF8);
                         }
                     }
 
@@ -195,7 +206,7 @@ namespace elbenex
                 }
                 catch
                 {
-
+                    if (webResp != null) webResp.Close();
                 }
             }
             return string.Empty;
@@ -208,6 +219,7 @@ namespace elbenex
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     HttpWebRequest webReq =
@@ -225,7 +237,7 @@ namespace elbenex
                     webReq.ServicePoint.Expect100Continue = false;
                     webReq.Referer = refstr;
                     webReq.ContentType = "application/x-www-form-urlencoded";
-                    HttpWebResponse webResp =
+                    webResp =
                         webReq.GetResponse() as HttpWebResponse;
 
                     System.IO.Stream stream = webResp.GetResponseStream();
@@ -236,7 +248,7 @@ namespace elbenex
                 }
                 catch
                 {
-
+                    if (webResp != null) webResp.Close();
                 }
             }
             return string.Empty;
@@ -250,6 +262,7 @@ namespace elbenex
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     // ASCII encoding turns any non-ASCII character into '?', so sendstr must
@@ -270,8 +283,10 @@ namespace elbenex
                     Stream reqStream = webReq.GetRequestStream();
                     reqStream.Write(bs, 0, bs.Length);
                     reqStream.Close();
+                    // The body has gone out: a failure from here on is not sent again.
+                    retryTimes = 0;
                     WebResponse wr = webReq.GetResponse();
-                    HttpWebResponse webResp = (HttpWebResponse)wr;
+                    webResp = (HttpWebResponse)wr;
                     Stream stream = webResp.GetResponseStream();
                     StreamReader reader = new System.IO.StreamReader(stream, System.Text.Encoding.Default);
                     string responseData = reader.ReadToEnd();
@@ -280,7 +295,7 @@ namespace elbenex
                 }
                 catch
                 {
-
+                    if (webResp != null) webResp.Close();
                 }
             }
             return string.Empty;
@@ -288,13 +303,15 @@ namespace elbenex
 
         /// <summary>
         /// Form POST that follows redirects and reads the reply in the system default encoding.
-        /// After three failures it returns an empty string.
+        /// A failure before the body is sent is tried again, up to three times in all; after that,
+        /// or once the body has gone out, it returns an empty string.
         /// </summary>
         public string postupdefault(string URI, string sendstr)
         {
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     byte[] bs = Encoding.ASCII.GetBytes(sendstr);
@@ -315,7 +332,9 @@ namespace elbenex
                     Stream reqStream = webReq.GetRequestStream();
                     reqStream.Write(bs, 0, bs.Length);
                     reqStream.Close();
-                    HttpWebResponse webResp =
+                    // The body has gone out: a failure from here on is not sent again.
+                    retryTimes = 0;
+                    webResp =
                         webReq.GetResponse() as HttpWebResponse;
                     Stream stream = webResp.GetResponseStream();
 
@@ -326,7 +345,7 @@ namespace elbenex
                 }
                 catch
                 {
-
+                    if (webResp != null) webResp.Close();
                 }
             }
             return string.Empty;
@@ -340,6 +359,7 @@ namespace elbenex
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     byte[] bs = Encoding.ASCII.GetBytes(sendstr);
@@ -362,7 +382,9 @@ namespace elbenex
                     Stream reqStream = webReq.GetRequestStream();
                     reqStream.Write(bs, 0, bs.Length);
                     reqStream.Close();
-                    HttpWebResponse webResp =
+                    // The body has gone out: a failure from here on is not sent again.
+                    retryTimes = 0;
+                    webResp =
                         webReq.GetResponse() as HttpWebResponse;
                     Stream stream = webResp.GetResponseStream();
 
@@ -374,15 +396,16 @@ namespace elbenex
                     webResp.Close();
                     if (responeaddr != "")
                     {
-                        // The follow-up GET runs its own three attempts. If they all fail, this
-                        // returns an empty string rather than the POST body.
-                        responseData = getuputf8(responeaddr);
+                        // A relative address is taken against the posted one. The follow-up GET
+                        // runs its own three attempts. If they all fail, this returns an empty
+                        // string rather than the POST body.
+                        responseData = getuputf8(new Uri(new Uri(URI), responeaddr).AbsoluteUri);
                     }
                     return responseData;
                 }
                 catch
                 {
-
+                    if (webResp != null) webResp.Close();
                 }
             }
             return string.Empty;
@@ -396,6 +419,7 @@ namespace elbenex
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     byte[] bs = Encoding.ASCII.GetBytes(sendstr);
@@ -417,7 +441,9 @@ namespace elbenex
                     Stream reqStream = webReq.GetRequestStream();
                     reqStream.Write(bs, 0, bs.Length);
                     reqStream.Close();
-                    HttpWebResponse webResp =
+                    // The body has gone out: a failure from here on is not sent again.
+                    retryTimes = 0;
+                    webResp =
                         webReq.GetResponse() as HttpWebResponse;
                     Stream stream = webResp.GetResponseStream();
 
@@ -439,7 +465,7 @@ namespace elbenex
                 }
                 catch
                 {
-
+                    if (webResp != null) webResp.Close();
                 }
             }
             return string.Empty;
@@ -524,6 +550,7 @@ namespace elbenex
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     byte[] bs = Encoding.ASCII.GetBytes(sendstr);
@@ -546,9 +573,15 @@ namespace elbenex
                     Stream reqStream = webReq.GetRequestStream();
                     reqStream.Write(bs, 0, bs.Length);
                     reqStream.Close();
-                    HttpWebResponse webResp =
+                    // The body has gone out: a failure from here on is not sent again.
+                    retryTimes = 0;
+                    webResp =
                         webReq.GetResponse() as HttpWebResponse;
                     Stream stream = webResp.GetResponseStream();
+                    // The body is held in memory, so that its own text can choose the decoding.
+                    MemoryStream body = new MemoryStream();
+                    stream.CopyTo(body);
+                    body.Position = 0;
 
                     Encoding respencoding = System.Text.Encoding.Default;
                     if (webResp.Headers.ToString().Contains("charset=UTF-8") ||
@@ -557,14 +590,14 @@ namespace elbenex
                         respencoding = System.Text.Encoding.UTF8;
                     }
 
-                    StreamReader reader = new System.IO.StreamReader(stream, respencoding);
+                    StreamReader reader = new System.IO.StreamReader(body, respencoding);
 
                     if (respencoding != System.Text.Encoding.UTF8)
                     {
-                        if (reader.ToString().Contains("charset=uft-8")
-                            || reader.ToString().Contains("charset=UTF-8"))
+                        if (respencoding.GetString(body.ToArray()).Contains("charset=utf-8")
+                            || respencoding.GetString(body.ToArray()).Contains("charset=UTF-8"))
                         {
-                            reader = new System.IO.StreamReader(stream, System.Text.Encoding.UTF8);
+                            reader = new System.IO.StreamReader(body, System.Text.Encoding.UTF8);
                         }
                     }
 
@@ -572,9 +605,9 @@ namespace elbenex
                     webResp.Close();
                     return responseData;
                 }
-                catch (Exception ex)
+                catch
                 {
-                    return ex.Message;
+                    if (webResp != null) webResp.Close();
                 }
 
             }
@@ -583,13 +616,15 @@ namespace elbenex
         }
         /// <summary>
         /// POST with its own browser-style User-Agent and Accept values instead of the shared ones.
-        /// The reply is read as UTF-8. A failure returns the exception message right away.
+        /// The reply is read as UTF-8. A failure before the body is sent is tried again, up to three
+        /// times in all; after that, or once the body has gone out, it returns an empty string.
         /// </summary>
         public string postuputf8jd(string URI, string sendstr)
         {
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     byte[] bs = Encoding.ASCII.GetBytes(sendstr);
@@ -612,7 +647,9 @@ namespace elbenex
                     Stream reqStream = webReq.GetRequestStream();
                     reqStream.Write(bs, 0, bs.Length);
                     reqStream.Close();
-                    HttpWebResponse webResp =
+                    // The body has gone out: a failure from here on is not sent again.
+                    retryTimes = 0;
+                    webResp =
                         webReq.GetResponse() as HttpWebResponse;
                     Stream stream = webResp.GetResponseStream();
 
@@ -621,9 +658,9 @@ namespace elbenex
                     webResp.Close();
                     return responseData;
                 }
-                catch (Exception ex)
+                catch
                 {
-                    return ex.Message;
+                    if (webResp != null) webResp.Close();
                 }
             }
             return string.Empty;
@@ -638,6 +675,7 @@ namespace elbenex
             int retryTimes = 3;
             while (retryTimes-- > 0)
             {
+                HttpWebResponse webResp = null;
                 try
                 {
                     byte[] bs = Encoding.ASCII.GetBytes(sendstr);
@@ -660,7 +698,8 @@ namespace elbenex
                     Stream reqStream = webReq.GetRequestStream();
                     reqStream.Write(bs, 0, bs.Length);
                     reqStream.Close();
-                    HttpWebResponse webResp;
+                    // The body has gone out: a failure from here on is not sent again.
+                    retryTimes = 0;
                     try
                     {
                         webResp = webReq.GetResponse() as HttpWebResponse;
@@ -668,8 +707,8 @@ namespace elbenex
                     catch (WebException ex)
                     {
                         // If there was no response at all, such as on a timeout, this is null. The
-                        // read below then throws, the outer catch swallows it, and another attempt
-                        // is made.
+                        // read below then throws, the outer catch swallows it, and, the body having
+                        // gone out, an empty string is returned.
                         webResp = ex.Response as HttpWebResponse;
 
                     }
@@ -681,7 +720,7 @@ namespace elbenex
                 }
                 catch
                 {
-
+                    if (webResp != null) webResp.Close();
                 }
 
             }
