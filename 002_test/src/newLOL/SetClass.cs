@@ -35,7 +35,17 @@ namespace test.newLOL
             // The reply of setdata is not looked at, so the only failure signal is an exception
             // from the WCF call, such as a CommunicationException, FaultException or
             // TimeoutException. That exception leaves netsave before the message box is shown.
-            setdata.setdata(zh, gamemc, data1);
+            try
+            {
+                setdata.setdata(zh, gamemc, data1);
+                setdata.Close();
+            }
+            catch
+            {
+                // A failed call can leave the channel faulted: it is aborted, not left open.
+                setdata.Abort();
+                throw;
+            }
             // This is reached only after the upload call has returned without throwing. The text
             // asks the user to restart the program after saving. MessageBox.Show blocks until the
             // box is closed, so netsave does not return to its caller until then.
@@ -51,7 +61,17 @@ namespace test.newLOL
             test.gameCale.GameCaleSoapClient setdata = new test.gameCale.GameCaleSoapClient();
             // The two keys are passed in the same order as in netsave. The call is synchronous
             // with no retry, so service or network errors reach the caller as WCF exceptions.
-            string data = setdata.getdata(zh, gamemc);
+            string data;
+            try
+            {
+                data = setdata.getdata(zh, gamemc);
+                setdata.Close();
+            }
+            catch
+            {
+                setdata.Abort();
+                throw;
+            }
             //反系列化
             JsonSerializerSettings jsetting = new JsonSerializerSettings();
             // With Ignore, a member whose JSON value is null is skipped. The property then keeps

@@ -35,7 +35,17 @@ namespace test.qqcar
             string zjson = ToJSON(data); ;
 
             test.gameCale.GameCaleSoapClient webs = new GameCaleSoapClient();
-            webs.setdata(zh, gamemc, zjson);
+            try
+            {
+                webs.setdata(zh, gamemc, zjson);
+                webs.Close();
+            }
+            catch
+            {
+                // A failed call can leave the channel faulted: it is aborted, not left open.
+                webs.Abort();
+                throw;
+            }
             // Always returns true once setdata completes; any exception from the service call
             // propagates instead.
             MessageBox.Show("保存后请重启软件");
@@ -48,7 +58,17 @@ namespace test.qqcar
         {
 
             test.gameCale.GameCaleSoapClient websr = new GameCaleSoapClient();
-            var ab = websr.getdata(zh, gamemc);
+            string ab;
+            try
+            {
+                ab = websr.getdata(zh, gamemc);
+                websr.Close();
+            }
+            catch
+            {
+                websr.Abort();
+                throw;
+            }
 
             Newtonsoft.Json.JsonSerializerSettings setting = new Newtonsoft.Json.JsonSerializerSettings();
             // JSON nulls are skipped rather than assigned, leaving those properties at their
