@@ -371,14 +371,14 @@ namespace test.newLOL
                     },
                     new qfclass(){
                         id=2,
-                        qfmc="1区",
+                        qfmc="2区",
                         #region 英雄联盟的段位数据
                         dwdata=new List<dwclass>(){
                             #region 段位1
                             new dwclass(){
-                                // This second region entry has its own id, 2, and the same qfmc and
-                                // tier data as the first. Any later change to the defaults has to be
-                                // made in all three entries to keep them equal.
+                                // This second region entry has its own id, 2, its own qfmc, 2区, and
+                                // the same tier data as the first. Any later change to the defaults
+                                // has to be made in all three entries to keep them equal.
                                 id=1,
                                 dwje=0M,
                                 mc="英勇黄铜",
@@ -625,12 +625,12 @@ namespace test.newLOL
                     },
                     new qfclass(){
                         id=3,
-                        qfmc="1区",
+                        qfmc="3区",
                         #region 英雄联盟的段位数据
                         dwdata=new List<dwclass>(){
                             #region 段位1
                             new dwclass(){
-                                // This third region entry has id 3 and the same qfmc and tier data
+                                // This third region entry has id 3, qfmc 3区, and the same tier data
                                 // as the other two.
                                 id=1,
                                 dwje=0M,
