@@ -39,8 +39,7 @@ namespace elbenex
             HttpResult result = http.GetHtml(item);
 
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            loginRet ret = new loginRet();
-            ret = serializer.Deserialize<loginRet>(result.Html);
+            loginRet ret = serializer.Deserialize<loginRet>(result.Html);
             switch (ret.result)
             {
                 case "succ":
@@ -80,8 +79,7 @@ namespace elbenex
             HttpResult result = http.GetHtml(item);
 
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            registRet ret = new registRet();
-            ret = serializer.Deserialize<registRet>(result.Html);
+            registRet ret = serializer.Deserialize<registRet>(result.Html);
             switch (ret.result)
             {
                 case "error":
@@ -558,8 +556,7 @@ namespace elbenex
             HttpResult result = http.GetHtml(item);
 
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            baseresult ret = new baseresult();
-            ret = serializer.Deserialize<baseresult>(result.Html);
+            baseresult ret = serializer.Deserialize<baseresult>(result.Html);
             switch (ret.result)
             {
                 case "1":
@@ -1721,10 +1718,9 @@ namespace elbenex
         /// </summary>
         public static string UnicodeToStr(string str)
         {            
-            string outStr = "";
             Regex reg = new Regex(@"(?i)\\u([0-9a-f]{4})");
-            outStr = reg.Replace(str, m1 => ((char)Convert.ToInt32(m1.Groups[1].Value, 16)).ToString());
-            outStr = outStr.Replace("\\/", "/"); ;
+            string outStr = reg.Replace(str, m1 => ((char)Convert.ToInt32(m1.Groups[1].Value, 16)).ToString());
+            outStr = outStr.Replace("\\/", "/");
             outStr = outStr.Replace("////", "//");
             return outStr;
         }
@@ -1998,8 +1994,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            capitalLogClass ret = new capitalLogClass();
-            ret = serializer.Deserialize<capitalLogClass>(result.Html);
+            capitalLogClass ret = serializer.Deserialize<capitalLogClass>(result.Html);
             return ret;
         }
         /// <summary>
@@ -2043,8 +2038,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            getJobClass ret = new getJobClass();
-            ret = serializer.Deserialize<getJobClass>(result.Html);
+            getJobClass ret = serializer.Deserialize<getJobClass>(result.Html);
             return ret;
         }
         /// <summary>
@@ -2075,8 +2069,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            baseresult ret = new baseresult();
-            ret = serializer.Deserialize<baseresult>(result.Html);
+            baseresult ret = serializer.Deserialize<baseresult>(result.Html);
             return ret.result;
         }
         /// <summary>
@@ -2098,8 +2091,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            List<PermissionsClass> ret = new List<PermissionsClass>();
-            ret = serializer.Deserialize<List<PermissionsClass>>(result.Html);
+            List<PermissionsClass> ret = serializer.Deserialize<List<PermissionsClass>>(result.Html);
             return ret;
         }
         /// <summary>
@@ -2122,8 +2114,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            List<PermissionsClass> ret = new List<PermissionsClass>();
-            ret = serializer.Deserialize<List<PermissionsClass>>(result.Html);
+            List<PermissionsClass> ret = serializer.Deserialize<List<PermissionsClass>>(result.Html);
             return ret;
         }
         /// <summary>
@@ -2151,8 +2142,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            employeeClass ret = new employeeClass();
-            ret = serializer.Deserialize<employeeClass>(result.Html);
+            employeeClass ret = serializer.Deserialize<employeeClass>(result.Html);
             return ret;
         }
         /// <summary>
@@ -2193,8 +2183,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            baseresult ret = new baseresult();
-            ret = serializer.Deserialize<baseresult>(result.Html);
+            baseresult ret = serializer.Deserialize<baseresult>(result.Html);
             switch (ret.result)
             {
                 case "err":
@@ -2242,8 +2231,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            employeesClass ret = new employeesClass();
-            ret = serializer.Deserialize<employeesClass>(result.Html);
+            employeesClass ret = serializer.Deserialize<employeesClass>(result.Html);
             return ret;
         }
         /// <summary>
@@ -2266,8 +2254,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            jobsClass ret = new jobsClass();
-            ret = serializer.Deserialize<jobsClass>(result.Html);
+            jobsClass ret = serializer.Deserialize<jobsClass>(result.Html);
             return ret;
         }
         /// <summary>
@@ -2290,8 +2277,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            baseresult ret = new baseresult();
-            ret = serializer.Deserialize<baseresult>(result.Html);
+            baseresult ret = serializer.Deserialize<baseresult>(result.Html);
             return ret.result;
         }
         /// <summary>
@@ -2389,8 +2375,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            List<blackListClass> ret = new List<blackListClass>();
-            ret = serializer.Deserialize<List<blackListClass>>(result.Html);
+            List<blackListClass> ret = serializer.Deserialize<List<blackListClass>>(result.Html);
             return ret;
         }
         /// <summary>
@@ -2413,8 +2398,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            baseresult ret = new baseresult();
-            ret = serializer.Deserialize<baseresult>(result.Html);
+            baseresult ret = serializer.Deserialize<baseresult>(result.Html);
             return ret.result;
         }
         /// <summary>
@@ -2437,8 +2421,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            baseresult ret = new baseresult();
-            ret = serializer.Deserialize<baseresult>(result.Html);
+            baseresult ret = serializer.Deserialize<baseresult>(result.Html);
             return ret.result;
         }
         /// <summary>
@@ -2460,8 +2443,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            emplinfoClass ret = new emplinfoClass();
-            ret = serializer.Deserialize<emplinfoClass>(result.Html);
+            emplinfoClass ret = serializer.Deserialize<emplinfoClass>(result.Html);
             return ret;
         }
         /// <summary>
@@ -2484,8 +2466,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            baseresult ret = new baseresult();
-            ret = serializer.Deserialize<baseresult>(result.Html);
+            baseresult ret = serializer.Deserialize<baseresult>(result.Html);
             switch (ret.result)
             {
                 case "err":
@@ -2517,8 +2498,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            pubConfig ret = new pubConfig();
-            ret = serializer.Deserialize<pubConfig>(result.Html);
+            pubConfig ret = serializer.Deserialize<pubConfig>(result.Html);
             return ret;
         }
         /// <summary>
@@ -2621,8 +2601,7 @@ namespace elbenex
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            checkOrderList ret = new checkOrderList();
-            ret = serializer.Deserialize<checkOrderList>(result.Html);
+            checkOrderList ret = serializer.Deserialize<checkOrderList>(result.Html);
             return ret;
         }
         /// <summary>

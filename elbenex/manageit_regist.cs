@@ -27,8 +27,7 @@ namespace elbenex
             item.Postdata = "mob=" + HttpUtility.UrlEncode(mob);
             HttpResult datareturn = hh.GetHtml(item);
             JavaScriptSerializer JSONobj = new JavaScriptSerializer();
-            baseresult getresult = new baseresult();
-            getresult = JSONobj.Deserialize<baseresult>(datareturn.Html);
+            baseresult getresult = JSONobj.Deserialize<baseresult>(datareturn.Html);
             var getim =(getocdeenum) int.Parse(getresult.result);
             return getim.ToString();
         }

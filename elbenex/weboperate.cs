@@ -477,9 +477,7 @@ namespace elbenex
         /// </summary>
         private string getmiddingstr(string srcing, string startstr, string endstr)
         {
-            int tmpStringStartPos = 0;
-            int tmpStringEndPos = 0;
-            tmpStringStartPos = srcing.IndexOf(startstr) + startstr.Length;
+            int tmpStringStartPos = srcing.IndexOf(startstr) + startstr.Length;
             // IndexOf returns -1 when startstr is missing, which makes the start position
             // length-1. That case returns an empty string.
             if (tmpStringStartPos == startstr.Length - 1)
@@ -488,7 +486,7 @@ namespace elbenex
             }
             // The search starts one character past the start position, so an endstr sitting right
             // at that position is skipped.
-            tmpStringEndPos = srcing.IndexOf(endstr, tmpStringStartPos + 1);
+            int tmpStringEndPos = srcing.IndexOf(endstr, tmpStringStartPos + 1);
             string returnstr = srcing.Substring(tmpStringStartPos, tmpStringEndPos - tmpStringStartPos);
             return returnstr;
         }
