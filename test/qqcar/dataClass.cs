@@ -32,7 +32,7 @@ namespace test.qqcar
 
             // Saved with JavaScriptSerializer but read back with Newtonsoft.Json, so both sides
             // rely on the public property names of dlPriceClass.
-            string zjson = ToJSON(data); ;
+            string zjson = ToJSON(data);
 
             test.gameCale.GameCaleSoapClient webs = new GameCaleSoapClient();
             try
