@@ -2051,11 +2051,11 @@ namespace elbenex
         /// <param name="id">岗位编号</param>
         public string addJob(string name,string p2,string pwd,string sessionId,string id=null)
         {
-            string paramter="";
+            string parameter="";
             if (id == null)
-                paramter = "name=" + System.Web.HttpUtility.UrlEncode(name) + "&p2=" + p2 + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&sessionId=" + sessionId;
+                parameter = "name=" + System.Web.HttpUtility.UrlEncode(name) + "&p2=" + p2 + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&sessionId=" + sessionId;
             else
-                paramter = "name=" + System.Web.HttpUtility.UrlEncode(name) + "&p2=" + p2 + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&sessionId=" + sessionId + "&id=" + id;
+                parameter = "name=" + System.Web.HttpUtility.UrlEncode(name) + "&p2=" + p2 + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&sessionId=" + sessionId + "&id=" + id;
             HttpHelper http = new HttpHelper();
             HttpItem item = new HttpItem()
             {
@@ -2065,7 +2065,7 @@ namespace elbenex
                 //URL请求方式
                 ContentType = "application/x-www-form-urlencoded",
                 KeepAlive = false,
-                Postdata = paramter
+                Postdata = parameter
             };
             HttpResult result = http.GetHtml(item);
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
@@ -2856,11 +2856,11 @@ namespace elbenex
         /// <summary>
         /// 增加订单接单信息(代练专员)
         /// </summary>
-        /// <param name="paretmaer">入参类</param>
+        /// <param name="par">入参类</param>
         /// <param name="sessionId">会话编号</param>
-        public string addOrderTaking(addOrderTaking paretmaer,string sessionId)
+        public string addOrderTaking(addOrderTaking par,string sessionId)
         {
-            string postdata = "&orderTakeMsg.take_from=" + paretmaer.take_from + "&orderTakeMsg.xyk_pay=" + paretmaer.xyk_pay + "&orderTakeMsg.sid=" + paretmaer.sid + "&orderTakeMsg.take_order_id=" + paretmaer.take_order_id + "&orderTakeMsg.take_price=" + paretmaer.take_price + "&orderTakeMsg.remark=" + paretmaer.remark + "&orderTakeMsg.oid=" + paretmaer.oid + "&type=" + paretmaer.type;
+            string postdata = "&orderTakeMsg.take_from=" + par.take_from + "&orderTakeMsg.xyk_pay=" + par.xyk_pay + "&orderTakeMsg.sid=" + par.sid + "&orderTakeMsg.take_order_id=" + par.take_order_id + "&orderTakeMsg.take_price=" + par.take_price + "&orderTakeMsg.remark=" + par.remark + "&orderTakeMsg.oid=" + par.oid + "&type=" + par.type;
             HttpHelper http = new HttpHelper();
             HttpItem item = new HttpItem()
             {
