@@ -475,9 +475,9 @@ namespace elbenex
         /// Returns the text between the first startstr and the next endstr after it. For example,
         /// "x%7C123%7Cy" with "%7C" for both gives "123".
         /// </summary>
-        private string getmiddingstr(string srcing, string startstr, string endstr)
+        private string getmiddlestr(string srcstr, string startstr, string endstr)
         {
-            int tmpStringStartPos = srcing.IndexOf(startstr) + startstr.Length;
+            int tmpStringStartPos = srcstr.IndexOf(startstr) + startstr.Length;
             // IndexOf returns -1 when startstr is missing, which makes the start position
             // length-1. That case returns an empty string.
             if (tmpStringStartPos == startstr.Length - 1)
@@ -486,8 +486,8 @@ namespace elbenex
             }
             // The search starts one character past the start position, so an endstr sitting right
             // at that position is skipped.
-            int tmpStringEndPos = srcing.IndexOf(endstr, tmpStringStartPos + 1);
-            string returnstr = srcing.Substring(tmpStringStartPos, tmpStringEndPos - tmpStringStartPos);
+            int tmpStringEndPos = srcstr.IndexOf(endstr, tmpStringStartPos + 1);
+            string returnstr = srcstr.Substring(tmpStringStartPos, tmpStringEndPos - tmpStringStartPos);
             return returnstr;
         }
         /// <summary>
@@ -525,7 +525,7 @@ namespace elbenex
                 {
                     // The text between the first two "%7C" separators is taken as the value to
                     // replace.
-                    string tmps = getmiddingstr(cookie.Value, "%7C", "%7C");
+                    string tmps = getmiddlestr(cookie.Value, "%7C", "%7C");
 
                     // Replace swaps every occurrence of that text, not just the middle field. If
                     // the separator is missing, tmps is empty and Replace throws, because the
