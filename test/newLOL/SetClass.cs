@@ -29,7 +29,7 @@ namespace test.newLOL
             // serialization failure throws before anything is sent.
             string data1 = ToJSON(data);
             //上传远程数据服务器
-            test.gameCale.GameCaleSoapClient setdata = new test.gameCale.GameCaleSoapClient();
+            test.gameCale.GameCaleSoapClient webs = new test.gameCale.GameCaleSoapClient();
             // The parameterless generated client reads its endpoint from the application
             // configuration, and it throws if none or more than one endpoint fits this contract.
             // The reply of setdata is not looked at, so the only failure signal is an exception
@@ -37,13 +37,13 @@ namespace test.newLOL
             // TimeoutException. That exception leaves netsave before the message box is shown.
             try
             {
-                setdata.setdata(zh, gamemc, data1);
-                setdata.Close();
+                webs.setdata(zh, gamemc, data1);
+                webs.Close();
             }
             catch
             {
                 // A failed call can leave the channel faulted: it is aborted, not left open.
-                setdata.Abort();
+                webs.Abort();
                 throw;
             }
             // This is reached only after the upload call has returned without throwing. The text
@@ -58,18 +58,18 @@ namespace test.newLOL
         public dlPriceClass netread(string zh, string gamemc)
         {
             //读远程
-            test.gameCale.GameCaleSoapClient setdata = new test.gameCale.GameCaleSoapClient();
+            test.gameCale.GameCaleSoapClient websr = new test.gameCale.GameCaleSoapClient();
             // The two keys are passed in the same order as in netsave. The call is synchronous
             // with no retry, so service or network errors reach the caller as WCF exceptions.
             string data;
             try
             {
-                data = setdata.getdata(zh, gamemc);
-                setdata.Close();
+                data = websr.getdata(zh, gamemc);
+                websr.Close();
             }
             catch
             {
-                setdata.Abort();
+                websr.Abort();
                 throw;
             }
             //反系列化
