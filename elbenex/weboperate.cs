@@ -501,7 +501,7 @@ namespace elbenex
             // Local times are converted to UTC first, so the result does not depend on the
             // machine's time zone.
             DateTime universalTime = dt.ToUniversalTime();
-            long intTime = (universalTime.Ticks - basetime) / 10000000;
+            long intTime = (universalTime.Ticks - basetime) / TimeSpan.TicksPerSecond;
             return intTime;
         }
         /// <summary>
