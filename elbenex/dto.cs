@@ -223,8 +223,6 @@ namespace elbenex {
         public int id { get; set; }
         public string play_name { get; set; }
         public int game_id { get; set; }
-      
-         //game_id值类型
         public int play_status { get; set; }
     }
 
@@ -321,36 +319,16 @@ namespace elbenex {
     public class checkOrderListList
     {
         public int uid { get; set; }
-      
-         //uid值类型
         public int game_type { get; set; }
-      
-         //game_type值类型
         public int xyk_pay { get; set; }
         public string order_id { get; set; }
-      
-         //order_id值类型
         public string title { get; set; }
-      
-         //title值类型
         public int take_from { get; set; }
-      
-         //take_from值类型
         public int order_status { get; set; }
-      
-         //order_status值类型
         public string take_order_id { get; set; }
-      
-         //take_order_id值类型
         public decimal take_price { get; set; }
-      
-         //take_price值类型
         public int order_type { get; set; }
-      
-         //order_type值类型
         public int oid { get; set; }
-      
-         //oid值类型
     }
 
     /// <summary>
@@ -363,20 +341,10 @@ namespace elbenex {
         /// caller can add to the result in place.
         /// </summary>
         public bool lastPage { get; set; }
-      
-         //lastPage值类型
         public int pageSize { get; set; }
-      
-         //pageSize值类型
         public int pageNumber { get; set; }
-      
-         //pageNumber值类型
         public bool firstPage { get; set; }
-      
-         //firstPage值类型
         public int totalRow { get; set; }
-      
-         //totalRow值类型
         public List<checkOrderListList> list { get; set; }
     }
 
@@ -386,35 +354,15 @@ namespace elbenex {
     public class refundList
     {
         public int is_check { get; set; }
-      
-         //is_check值类型
         public string refund_id { get; set; }
-      
-         //refund_id值类型
         public int id { get; set; }
-      
-         //id值类型
         public string remark { get; set; }
-      
-         //remark值类型
         public DateTime created_on { get; set; }
-      
-         //created_on值类型
         public int oid { get; set; }
-      
-         //oid值类型
         public int issue { get; set; }
-      
-         //issue值类型
         public DateTime issure_time { get; set; }
-      
-         //issure_time值类型
         public DateTime check_time { get; set; }
-      
-         //check_time值类型
         public string eid { get; set; }
-      
-         //eid值类型
     }
 
     /// <summary>
@@ -423,35 +371,15 @@ namespace elbenex {
     public class updateOrderTakeMsg
     {
         public string take_order_id { get; set; }
-      
-         //take_order_id值类型
         public string oid { get; set; }
-      
-         //oid值类型
         public decimal take_price { get; set; }
-      
-         //take_price值类型
         public int xyk_pay { get; set; }
-      
-         //xyk_pay值类型
         public int sid { get; set; }
-      
-         //sid值类型
         public string _take_order_id { get; set; }
-      
-         //_take_order_id值类型
         public string _msg_id { get; set; }
-      
-         //_msg_id值类型
         public string _take_price { get; set; }
-      
-         //_take_price值类型
         public string remark { get; set; }
-      
-         //remark值类型
         public string take_from { get; set; }
-      
-         //take_from值类型
     }
 
     /// <summary>
@@ -480,87 +408,35 @@ namespace elbenex {
         public List<takeorderlist> _take_order_id { get; set; }
 
         public int forAuth { get; set; }
-      
-         //forAuth值类型
         public string haozhu { get; set; }
-      
-         //haozhu值类型
         public string[] initPic { get; set; }
-      
-         //initPic值类型
         public int istop { get; set; }
-      
-         //istop值类型
         public int micro { get; set; }
-      
-         //micro值类型
         public string account { get; set; }
-      
-         //account值类型
         public string account_pwd { get; set; }
         /// <summary>
         /// bond4eff and bond4safe are decimals and are sent as given; no range check happens here.
         /// </summary>
         public decimal bond4eff { get; set; }
-      
-         //bond4eff值类型
         public decimal bond4safe { get; set; }
-      
-         //bond4safe值类型
         public string current_info { get; set; }
-      
-         //current_info值类型
         public int game_area_id { get; set; }
-      
-         //game_area_id值类型
         public int game_id { get; set; }
-      
-         //game_id值类型
         public int game_server_id { get; set; }
-      
-         //game_server_id值类型
         public int id { get; set; }
-      
-         //id值类型
         public string linkman { get; set; }
-      
-         //linkman值类型
         public string linkphone { get; set; }
-      
-         //linkphone值类型
         public string linkqq { get; set; }
-      
-         //linkqq值类型
         public string order_pwd { get; set; }
-      
-         //order_pwd值类型
         public decimal price { get; set; }
-      
-         //price值类型
         public string remark { get; set; }
-      
-         //remark值类型
         public string require_info { get; set; }
-      
-         //require_info值类型
         public string role_name { get; set; }
-      
-         //role_name值类型
         public string sms_mobphone { get; set; }
-      
-         //sms_mobphone值类型
         public string sms_notice { get; set; }
-      
-         //sms_notice值类型
         public int timelimit_days { get; set; }
-      
-         //timelimit_days值类型
         public int timelimit_hour { get; set; }
-      
-         //timelimit_hour值类型
         public string title { get; set; }
-      
-         //title值类型
         public decimal add_max_price { get; set; }
         /// <summary>
         /// add_price and add_max_price work with autoAddPrice. This class does not check add_price
@@ -584,29 +460,13 @@ namespace elbenex {
     public class addOrderTaking
     {
         public string take_from { get; set; }
-      
-         //take_from值类型
         public int xyk_pay { get; set; }
-      
-         //xyk_pay值类型
         public string sid { get; set; }
-      
-         //sid值类型
         public string take_order_id { get; set; }
-      
-         //take_order_id值类型
         public decimal take_price { get; set; }
-      
-         //take_price值类型
         public string remark { get; set; }
-      
-         //remark值类型
         public string oid { get; set; }
-      
-         //oid值类型
         public int type { get; set; }
-      
-         //type值类型
     }
 
     /// <summary>
@@ -615,20 +475,10 @@ namespace elbenex {
     public class recentDeal
     {
         public int id { get; set; }
-      
-         //id值类型
         public string title { get; set; }
-      
-         //title值类型
         public decimal price { get; set; }
-      
-         //price值类型
         public int game_id { get; set; }
-      
-         //game_id值类型
         public string gameName { get; set; }
-      
-         //gameName值类型
     }
 
     /// <summary>
@@ -678,35 +528,15 @@ namespace elbenex {
     public class updateOrderTakeMsgCheck
     {
         public string take_order_id { get; set; }
-      
-         //take_order_id值类型
         public string oid { get; set; }
-      
-         //oid值类型
         public decimal take_price { get; set; }
-      
-         //take_price值类型
         public int xyk_pay { get; set; }
-      
-         //xyk_pay值类型
         public int sid { get; set; }
-      
-         //sid值类型
         public string _take_order_id { get; set; }
-      
-         //_take_order_id值类型
         public string _msg_id { get; set; }
-      
-         //_msg_id值类型
         public string _take_price { get; set; }
-      
-         //_take_price值类型
         public string remark { get; set; }
-      
-         //remark值类型
         public string take_from { get; set; }
-      
-         //take_from值类型
     }
 
     /// <summary>
@@ -719,20 +549,10 @@ namespace elbenex {
         /// display.
         /// </summary>
         public decimal peiPrice { get; set; }
-      
-         //peiPrice值类型
         public decimal price { get; set; }
-      
-         //price值类型
         public string peiStr { get; set; }
-      
-         //peiStr值类型
         public string orderStatus { get; set; }
-      
-         //orderStatus值类型
         public string orderId { get; set; }
-      
-         //orderId值类型
     }
 
     /// <summary>
@@ -787,54 +607,21 @@ namespace elbenex {
     public class getOrderTakeMsg
     {
         public int is_check { get; set; }
-      
-         //is_check值类型
         public int sid { get; set; }
-      
-         //sid值类型
         public string remark { get; set; }
-      
-         //remark值类型
         public int issue { get; set; }
-      
-         //issue值类型
         public getOrderTakeMsgord ord { get; set; }
-
-      
-         //ord值类型
         public int xyk_pay { get; set; }
-      
-         //xyk_pay值类型
         public DateTime check_time { get; set; }
-      
-         //check_time值类型
         public decimal take_price { get; set; }
-      
-         //take_price值类型
         public int id { get; set; }
-      
-         //id值类型
         public List<getOrderTakeMsgmore> more { get; set; }
-      
-         //more值类型
         public int oid { get; set; }
-      
-         //oid值类型
         public List<getOrderTakeMsgrefunds> refunds { get; set; }
-      
-         //refunds值类型
         public DateTime issure_time { get; set; }
-      
-         //issure_time值类型
         public int mid { get; set; }
-      
-         //mid值类型
         public int take_from { get; set; }
-      
-         //take_from值类型
         public string take_order_id { get; set; }
-      
-         //take_order_id值类型
     }
 
     /// <summary>
@@ -843,11 +630,7 @@ namespace elbenex {
     public class checkOrderTakeMsgrprice
     {
         public decimal rprice { get; set; }
-      
-         //rprice值类型
         public string rremark { get; set; }
-      
-         //rremark值类型
     }
 
     /// <summary>
@@ -856,29 +639,12 @@ namespace elbenex {
     public class checkOrderTakeMsg
     {
         public int oid { get; set; }
-      
-         //oid值类型
         public string remark { get; set; }
-      
-         //remark值类型
         public int sid { get; set; }
-      
-         //sid值类型
         public int take_from { get; set; }
-      
-         //take_from值类型
         public int xyk_pay { get; set; }
-      
-         //xyk_pay值类型
         public int takeTime { get; set; }
-      
-         //takeTime值类型
         public decimal[] take_price { get; set; }
-      
-         //take_price值类型
         public checkOrderTakeMsgrprice[] rprice { get; set; }
-
-      
-         //rprice值类型
     }
 }
