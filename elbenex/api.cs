@@ -230,7 +230,7 @@ namespace elbenex
             int i = 1;
             foreach (var file in files)
             {
-                string header = "";
+                string header;
                 if (addi)
                 {
                     header = string.Format(headerTemplate, picname + i, file);
@@ -2051,7 +2051,7 @@ namespace elbenex
         /// <param name="id">岗位编号</param>
         public string addJob(string name,string p2,string pwd,string sessionId,string id=null)
         {
-            string parameter="";
+            string parameter;
             if (id == null)
                 parameter = "name=" + System.Web.HttpUtility.UrlEncode(name) + "&p2=" + p2 + "&pwd=" + System.Web.HttpUtility.UrlEncode(pwd) + "&sessionId=" + sessionId;
             else
